@@ -347,6 +347,7 @@ namespace MDL_Subway
             this.MaximizeBox = false;
             this.Name = "frmMain";
             this.Text = "TELDENIA MDL_SUBWAY";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();

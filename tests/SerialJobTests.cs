@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AxCWUIControlsLib;
+using AxFPSpread;
+using MDL_Subway;
+using MDL_Subway.Stubs;
+using Xunit;
+
+public class SerialJobTests
+{
+    // 이 기계의 시작(stubs/start)처럼 DataReceivedPump를 붙이고, 설정 창에서 meter의 포트를 연 뒤 use를 부른다.
+    private static frmSetting Connect(frmMain main, Meter meter, bool engineer = false, Action<Form> use = null)
+    {
+        new DataReceivedPump(main.serialPort1);
+        frmSetting setting = null;
+        Action<Form> open = f =>
+        {
+            setting = (frmSetting)f;
+            Ui.Find<ComboBox>(f, "cmbPort").Text = meter.PortPath;
+            Ui.Click(f, "btnOpen");
+            use?.Invoke(f);
+        };
+        if (engineer) Ui.Modal(() => Ui.Menu(main, "engineerModeToolStripMenuItem"), Ui.Password, open);
+        else Ui.Modal(() => Ui.Menu(main, "userModeToolStripMenuItem"), open);
+        return setting;
+    }
+
+    private static string Cell(AxvaSpread grid, int col, int row)
+    {
+        grid.Col = col;
+        grid.Row = row;
+        return grid.Text;
+    }
+
+    [Fact]
+    public void Connect_ShowsThePortSettingsInTheStatusBar()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main =>
+            {
+                Connect(main, meter);
+                Assert.True(main.serialPort1.IsOpen);
+                Assert.Equal(meter.PortPath + " : 9600,8,1,None,True", Ui.Find<StatusStrip>(main, "statusStrip1").Items["lblStatus"].Text);
+            });
+        }
+    }
+
+    [Fact]
+    public void Connect_APortThatCannotOpen_SaysFailToOpen()
+    {
+        Ui.Run(main => Ui.Modal(() => Ui.Menu(main, "userModeToolStripMenuItem"), f =>
+        {
+            Ui.Find<ComboBox>(f, "cmbPort").Text = "/nonexistent/port";
+            Assert.Equal("fail to Open!!", Ui.Message(() => Ui.Click(f, "btnOpen")));
+        }));
+    }
+
+    [Fact]
+    public void SendCommand_ReachesTheMeterWithCrLf_AnEmptyOneSendsNothing()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main => Connect(main, meter, true, f =>
+            {
+                Ui.Click(f, "btnSend");
+                Ui.Find<TextBox>(f, "txtCommand").Text = "D";
+                Ui.Click(f, "btnSend");
+                Assert.Equal("D\r\n", meter.Read(3));
+            }));
+        }
+    }
+
+    [Fact]
+    public void SendBytes_WritesExactlyTheHexBytes()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main => Connect(main, meter, true, f =>
+            {
+                Ui.Find<TextBox>(f, "txtHex").Text = "1B 0D";
+                Ui.Click(f, "btnSendHex");
+                Assert.Equal("\x1B\r", meter.Read(2));
+            }));
+        }
+    }
+
+    [Fact]
+    public void ReceiveDistance_NonSignal_ShowsItChartsItAndLogsARow()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main =>
+            {
+                frmSetting setting = Connect(main, meter);
+                meter.Write("  1.2345m\r");
+                Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtDist").Text == "1.2345"));
+                Assert.Equal(1.2345, Ui.Find<AxCWGraph>(main, "cwDist").Plots.Item(1).YData.Single(), 4);
+                AxvaSpread grid = Ui.Find<AxvaSpread>(main, "spr1");
+                Assert.True(DateTime.TryParse(Cell(grid, 1, 1), out DateTime _));
+                Assert.Equal("1.2345", Cell(grid, 2, 1));
+                Assert.Equal("  1.2345m\r", Ui.Find<TextBox>(setting, "txtReceive").Text);
+            });
+        }
+    }
+
+    [Fact]
+    public void ReceiveDistanceAndPower_Signal_ShowsBothAndLogsPowerInColumn3()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main =>
+            {
+                Connect(main, meter, use: f => ((RadioButton)Ui.Find<RadioButton>(f, "rdoSignal")).Checked = true);
+                Assert.Equal(frmMain.SecondaryOutput.SIGNAL, main.SO);
+                meter.Write("  1.2345m,123\r");
+                Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtPow").Text == "123"));
+                Assert.Equal(1.2345, double.Parse(Ui.Find<TextBox>(main, "txtDist").Text));
+                Assert.Equal(new[] { 123.0 }, Ui.Find<AxCWGraph>(main, "cwPower").Plots.Item(1).YData);
+                Assert.Equal("123", Cell(Ui.Find<AxvaSpread>(main, "spr1"), 3, 1));
+            });
+        }
+    }
+
+    [Fact]
+    public void ReceiveOperationMode_ShowsItInTheModeLabel()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main =>
+            {
+                frmSetting setting = Connect(main, meter);
+                meter.Write("Opration Mode = 2\r\n");
+                Assert.True(Ui.WaitFor(() => Ui.Find<Label>(setting, "lblMode").Text == "2"));
+            });
+        }
+    }
+
+    [Fact]
+    public void Disconnect_ClosesThePort_NothingMoreIsReceivedOrSent()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main => Connect(main, meter, true, f =>
+            {
+                Ui.Click(f, "btnClose");
+                Assert.True(Ui.WaitFor(() => !main.serialPort1.IsOpen));
+                meter.Write("  1.2345m\r");
+                Assert.False(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtDist").Text != "0", 500));
+                Ui.Find<TextBox>(f, "txtCommand").Text = "D";
+                Ui.Click(f, "btnSend");
+                Assert.Equal("", meter.Read(1, 500));
+            }));
+        }
+    }
+
+    [Fact]
+    public void CloseWindow_ClosesAfterTheTimerTickAndClosesThePort()
+    {
+        using (Meter meter = new Meter())
+        {
+            Ui.Run(main =>
+            {
+                Connect(main, meter);
+                main.Close();
+                Assert.True(main.Visible);      // 타이머가 돈 뒤에 닫힌다.
+                Assert.True(Ui.WaitFor(() => main.IsDisposed));
+                Assert.False(main.serialPort1.IsOpen);
+            });
+        }
+    }
+}
