@@ -112,7 +112,7 @@ public class SerialJobTests
         {
             Ui.Run(main =>
             {
-                Connect(main, meter, use: f => ((RadioButton)Ui.Find<RadioButton>(f, "rdoSignal")).Checked = true);
+                Connect(main, meter, use: f => Ui.Find<RadioButton>(f, "rdoSignal").Checked = true);
                 Assert.Equal(frmMain.SecondaryOutput.SIGNAL, main.SO);
                 meter.Write("  1.2345m,123\r");
                 Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtPow").Text == "123"));
