@@ -52,8 +52,7 @@ namespace AxFPSpread
             {
                 lock (mCells)
                 {
-                    foreach (Point key in mCells.Keys.Where(k => k.Y > value).ToList())
-                        mCells.Remove(key);
+                    RemoveCells(k => k.Y > value);
                     mMaxRows = value;
                     mTopRow = Math.Max(1, Math.Min(mTopRow, value));
                 }
@@ -90,11 +89,7 @@ namespace AxFPSpread
 
         public void ClearRange(int col, int row, int col2, int row2, bool dataOnly)
         {
-            lock (mCells)
-            {
-                foreach (Point key in mCells.Keys.Where(k => k.X >= col && k.X <= col2 && k.Y >= row && k.Y <= row2).ToList())
-                    mCells.Remove(key);
-            }
+            lock (mCells) RemoveCells(k => k.X >= col && k.X <= col2 && k.Y >= row && k.Y <= row2);
             Invalidate();
         }
 
@@ -121,6 +116,12 @@ namespace AxFPSpread
                 File.AppendAllText(logFileName, e + Environment.NewLine);
                 return false;
             }
+        }
+
+        private void RemoveCells(Func<Point, bool> which)
+        {
+            foreach (Point key in mCells.Keys.Where(which).ToList())
+                mCells.Remove(key);
         }
 
         private string CellText(int col, int row)
