@@ -105,13 +105,20 @@ public class FormJobTests
         {
             Ui.Run(main =>
             {
+                AxvaSpread grid = Ui.Find<AxvaSpread>(main, "spr1");
+                bool offUiThread = false;
+                // 그리드는 UI 스레드에서만 다뤄야 한다. (Mono의 메시지 박스가 다른 스레드에서 창들을 끄며 다시 그리는 것은 빼고)
+                grid.Invalidated += (s, e) => offUiThread |= grid.InvokeRequired && grid.Enabled;
                 Ui.Call(main, "SpreadSetting", "1.2345", "123");
                 Ui.Click(main, "button1");
                 Form box = null;
                 Assert.True(Ui.WaitFor(() => (box = Ui.Visible().FirstOrDefault(f => f.Modal)) != null));
-                Assert.Equal("save ok", Ui.MessageOf(box));
+                bool clearedOffUiThread = offUiThread;
+                string message = Ui.MessageOf(box);
                 box.Invoke(new Action(box.Close));
-                Assert.Equal(0, Ui.Find<AxvaSpread>(main, "spr1").DataRowCnt);
+                Assert.Equal("save ok", message);
+                Assert.False(clearedOffUiThread);
+                Assert.Equal(0, grid.DataRowCnt);
             });
 
             string file = Directory.GetFiles(folder, "*.xls").Single();

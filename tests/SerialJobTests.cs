@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AxCWUIControlsLib;
 using AxFPSpread;
@@ -73,12 +74,14 @@ public class SerialJobTests
     }
 
     [Fact]
-    public void SendBytes_WritesExactlyTheHexBytes()
+    public void SendBytes_WritesExactlyTheHexBytes_BadHexIsReportedAndNothingSent()
     {
         using (Meter meter = new Meter())
         {
             Ui.Run(main => Connect(main, meter, true, f =>
             {
+                Ui.Find<TextBox>(f, "txtHex").Text = "1B ZZ";
+                Assert.Equal("16진수 값을 확인해주십시오.", Ui.Message(() => Ui.Click(f, "btnSendHex")));
                 Ui.Find<TextBox>(f, "txtHex").Text = "1B 0D";
                 Ui.Click(f, "btnSendHex");
                 Assert.Equal("\x1B\r", meter.Read(2));
@@ -118,7 +121,12 @@ public class SerialJobTests
                 Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtPow").Text == "123"));
                 Assert.Equal(1.2345, double.Parse(Ui.Find<TextBox>(main, "txtDist").Text));
                 Assert.Equal(new[] { 123.0 }, Ui.Find<AxCWGraph>(main, "cwPower").Plots.Item(1).YData);
-                Assert.Equal("123", Cell(Ui.Find<AxvaSpread>(main, "spr1"), 3, 1));
+                AxvaSpread grid = Ui.Find<AxvaSpread>(main, "spr1");
+                Assert.Equal("123", Cell(grid, 3, 1));
+
+                meter.Write("  2.3456m,\r");     // 파워 없이 끝난 줄은 거리만 남긴다.
+                Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtDist").Text == "  2.3456"));
+                Assert.Equal(new[] { "  2.3456", "" }, new[] { Cell(grid, 2, 2), Cell(grid, 3, 2) });
             });
         }
     }
@@ -131,6 +139,8 @@ public class SerialJobTests
             Ui.Run(main =>
             {
                 frmSetting setting = Connect(main, meter);
+                meter.Write("Opration Mode =");     // 값 앞에서 끊긴 조각
+                Assert.True(Ui.WaitFor(() => Ui.Find<TextBox>(setting, "txtReceive").Text == "Opration Mode ="));
                 meter.Write("Opration Mode = 2\r\n");
                 Assert.True(Ui.WaitFor(() => Ui.Find<Label>(setting, "lblMode").Text == "2"));
             });
@@ -138,19 +148,27 @@ public class SerialJobTests
     }
 
     [Fact]
-    public void Disconnect_ClosesThePort_NothingMoreIsReceivedOrSent()
+    public void Disconnect_ClosesThePortEvenMidReading_NothingMoreIsReceivedOrSentUntilOpen()
     {
         using (Meter meter = new Meter())
         {
             Ui.Run(main => Connect(main, meter, true, f =>
             {
-                Ui.Click(f, "btnClose");
-                Assert.True(Ui.WaitFor(() => !main.serialPort1.IsOpen));
+                TextBox dist = Ui.Find<TextBox>(main, "txtDist");
                 meter.Write("  1.2345m\r");
-                Assert.False(Ui.WaitFor(() => Ui.Find<TextBox>(main, "txtDist").Text != "0", 500));
+                Thread.Sleep(1000);     // 받은 값이 UI 스레드를 기다리는 동안 Close를 누른다.
+                Ui.Click(f, "btnClose");
+                Assert.True(SpinWait.SpinUntil(() => !main.serialPort1.IsOpen, 3000));
+                Assert.True(Ui.WaitFor(() => dist.Text == "1.2345"));
+                meter.Write("  2.3456m\r");
+                Assert.False(Ui.WaitFor(() => dist.Text != "1.2345", 500));
                 Ui.Find<TextBox>(f, "txtCommand").Text = "D";
                 Ui.Click(f, "btnSend");
                 Assert.Equal("", meter.Read(1, 500));
+
+                Ui.Click(f, "btnOpen");     // 다시 열면 다시 받는다.
+                meter.Write("  3.4567m\r");
+                Assert.True(Ui.WaitFor(() => dist.Text != "1.2345"));
             }));
         }
     }

@@ -118,7 +118,9 @@ namespace MDL_Subway
                         
             if (str.Contains(operationMode))
             {
-                mode = str.Substring(str.IndexOf(operationMode) + operationMode.Length + 1, 1);
+                int modeIndex = str.IndexOf(operationMode) + operationMode.Length + 1;
+                if (modeIndex < str.Length)     // 값 앞에서 끊긴 조각이면 모드는 없다.
+                    mode = str.Substring(modeIndex, 1);
                 mode = mode.Replace(CrLf, "");
                 mode = mode.Trim();
             }
@@ -176,7 +178,8 @@ namespace MDL_Subway
                 return;     // 폼이 닫혔을 때 이 루틴을 타게 되므로.. 폼이 닫히면 종료시킨다.
             }
 
-            serialPort1.DiscardInBuffer();  // 바퍼에 있는 내용을 제거..
+            if (serialPort1.IsOpen)             // UI를 기다리는 사이에 Close로 포트가 닫혔을 수 있다.
+                serialPort1.DiscardInBuffer();  // 바퍼에 있는 내용을 제거..
         }
 
     
@@ -256,7 +259,7 @@ namespace MDL_Subway
                 // 거리는 정확하게 8~13단위이기 때문에 위 배열에서 거리만 따로 정리
                 if (ArrString[i].IndexOf(DArr) == 8)
                 {
-                    DistAndPower = ArrString[i].Split(new string[] { DArr }, StringSplitOptions.RemoveEmptyEntries);
+                    DistAndPower = ArrString[i].Split(new string[] { DArr }, StringSplitOptions.None);   // 파워가 없으면 [1]은 빈 문자열
                     return DistAndPower;
                 }
             }
@@ -503,9 +506,10 @@ namespace MDL_Subway
             string strTime = string.Format("{0:yyyyMMddHmmss}", Convert.ToDateTime(time.ToString()));
             try
             {
-                if (spr1.ExportToExcel(strTime + ".xls", "DT", "log.txt"))
+                // 그리드는 UI 스레드에서 다룬다.
+                if ((bool)this.Invoke(new Func<bool>(() => spr1.ExportToExcel(strTime + ".xls", "DT", "log.txt"))))
                 {
-                    SpreadClear(spr1);
+                    this.Invoke(new Action(() => SpreadClear(spr1)));
                     MessageBox.Show("save ok");
                 }
                 else

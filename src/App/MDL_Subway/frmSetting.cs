@@ -71,8 +71,18 @@ namespace MDL_Subway
         // "1B 0D" 처럼 띄어 쓴 16진수를 바이트로 보낸다.
         private void btnSendHex_Click(object sender, EventArgs e)
         {
-            mMain.SendMessageKO(txtHex.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
-                                           .Select(hex => Convert.ToByte(hex, 16)).ToArray());
+            byte[] bytes;
+            try
+            {
+                bytes = txtHex.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                                   .Select(hex => Convert.ToByte(hex, 16)).ToArray();
+            }
+            catch
+            {
+                MessageBox.Show("16진수 값을 확인해주십시오.");
+                return;
+            }
+            mMain.SendMessageKO(bytes);
         }
         #endregion
     }
