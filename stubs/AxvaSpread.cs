@@ -1,6 +1,6 @@
 // Stand-in: FarPoint Spread의 ActiveX 그리드 컨트롤 AxFPSpread.AxvaSpread와 FPSpread.PositionConstants (구할 수 없음).
 // frmMain이 부르는 멤버만 있다: 1부터 세는 셀, 활성 셀(Col, Row, Text), 행 수, 지우기, 보이기,
-// 그리고 NPOI로 실제 .xls 파일을 쓰는 ExportToExcel. 다른 스레드에서 불려도 된다.
+// 그리고 NPOI로 실제 .xls 파일을 쓰는 ExportToExcel.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -50,12 +50,9 @@ namespace AxFPSpread
             get { return mMaxRows; }
             set
             {
-                lock (mCells)
-                {
-                    RemoveCells(k => k.Y > value);
-                    mMaxRows = value;
-                    mTopRow = Math.Max(1, Math.Min(mTopRow, value));
-                }
+                RemoveCells(k => k.Y > value);
+                mMaxRows = value;
+                mTopRow = Math.Max(1, Math.Min(mTopRow, value));
                 Invalidate();
             }
         }
@@ -63,20 +60,17 @@ namespace AxFPSpread
         // 데이터가 있는 마지막 행
         public int DataRowCnt
         {
-            get { lock (mCells) return mCells.Keys.Select(k => k.Y).DefaultIfEmpty(0).Max(); }
+            get { return mCells.Keys.Select(k => k.Y).DefaultIfEmpty(0).Max(); }
         }
 
         // 활성 셀(Col, Row)의 글자
         public override string Text
         {
-            get { lock (mCells) return CellText(Col, Row); }
+            get { return CellText(Col, Row); }
             set
             {
-                lock (mCells)
-                {
-                    if (string.IsNullOrEmpty(value)) mCells.Remove(new Point(Col, Row));
-                    else mCells[new Point(Col, Row)] = value;
-                }
+                if (string.IsNullOrEmpty(value)) mCells.Remove(new Point(Col, Row));
+                else mCells[new Point(Col, Row)] = value;
                 Invalidate();
             }
         }
@@ -89,7 +83,7 @@ namespace AxFPSpread
 
         public void ClearRange(int col, int row, int col2, int row2, bool dataOnly)
         {
-            lock (mCells) RemoveCells(k => k.X >= col && k.X <= col2 && k.Y >= row && k.Y <= row2);
+            RemoveCells(k => k.X >= col && k.X <= col2 && k.Y >= row && k.Y <= row2);
             Invalidate();
         }
 
@@ -100,11 +94,8 @@ namespace AxFPSpread
             {
                 HSSFWorkbook book = new HSSFWorkbook();
                 ISheet sheet = book.CreateSheet(sheetName);
-                lock (mCells)
-                {
-                    foreach (KeyValuePair<Point, string> cell in mCells)
-                        (sheet.GetRow(cell.Key.Y - 1) ?? sheet.CreateRow(cell.Key.Y - 1)).CreateCell(cell.Key.X - 1).SetCellValue(cell.Value);
-                }
+                foreach (KeyValuePair<Point, string> cell in mCells)
+                    (sheet.GetRow(cell.Key.Y - 1) ?? sheet.CreateRow(cell.Key.Y - 1)).CreateCell(cell.Key.X - 1).SetCellValue(cell.Value);
                 using (FileStream fs = File.Create(fileName))
                 {
                     book.Write(fs);
@@ -134,20 +125,17 @@ namespace AxFPSpread
         {
             base.OnPaint(e);
             int colWidth = (Width - HEADER_WIDTH) / (MaxCols + 1);    // 첫 열(시간)은 두 칸 너비
-            lock (mCells)
+            for (int y = 0, row = mTopRow - 1; y < Height && row <= mMaxRows; y += ROW_HEIGHT, row++)
             {
-                for (int y = 0, row = mTopRow - 1; y < Height && row <= mMaxRows; y += ROW_HEIGHT, row++)
+                for (int col = 0; col <= MaxCols; col++)
                 {
-                    for (int col = 0; col <= MaxCols; col++)
-                    {
-                        Rectangle cell = col == 0 ? new Rectangle(0, y, HEADER_WIDTH, ROW_HEIGHT)
-                                                  : new Rectangle(HEADER_WIDTH + (col == 1 ? 0 : col * colWidth), y, (col == 1 ? 2 : 1) * colWidth, ROW_HEIGHT);
-                        string text = row < mTopRow ? (col == 0 ? "" : ((char)('A' + col - 1)).ToString())
-                                    : col == 0 ? row.ToString() : CellText(col, row);
-                        if (row < mTopRow || col == 0) e.Graphics.FillRectangle(SystemBrushes.Control, cell);
-                        e.Graphics.DrawRectangle(Pens.Silver, cell);
-                        TextRenderer.DrawText(e.Graphics, text, Font, cell, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-                    }
+                    Rectangle cell = col == 0 ? new Rectangle(0, y, HEADER_WIDTH, ROW_HEIGHT)
+                                              : new Rectangle(HEADER_WIDTH + (col == 1 ? 0 : col * colWidth), y, (col == 1 ? 2 : 1) * colWidth, ROW_HEIGHT);
+                    string text = row < mTopRow ? (col == 0 ? "" : ((char)('A' + col - 1)).ToString())
+                                : col == 0 ? row.ToString() : CellText(col, row);
+                    if (row < mTopRow || col == 0) e.Graphics.FillRectangle(SystemBrushes.Control, cell);
+                    e.Graphics.DrawRectangle(Pens.Silver, cell);
+                    TextRenderer.DrawText(e.Graphics, text, Font, cell, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
                 }
             }
         }
