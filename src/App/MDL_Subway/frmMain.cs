@@ -18,7 +18,7 @@ namespace MDL_Subway
         public string Lf   = "\n";          // 라인 피드.. CONST String 형..
         private bool formClosing = false;   // 폼 종료가 진행 중인지를 알 수 있는 변수
 
-        private const float SPREAD_MAXROW = 5000.0f;
+        private const int SPREAD_MAXROW = 5000;
 
         public System.IO.Ports.SerialPort serialPort1 = new System.IO.Ports.SerialPort();
 
@@ -127,8 +127,7 @@ namespace MDL_Subway
 
             if (SO == SecondaryOutput.SIGNAL)
             {
-                string[] TempStr = new string[2];
-                TempStr = GetDistanceWithPower(str);
+                string[] TempStr = GetDistanceWithPower(str);
 
                 DistGet = TempStr[0];
                 PowGet = TempStr[1];
@@ -234,7 +233,7 @@ namespace MDL_Subway
                 CArr = CArr.Trim();
                 if (CArr.Length > 4 && CArr.Length < 9 && CArr.Contains("."))   // 측정거리가 0.00000m 일수도 있으므로 9글자까지 예상..
                     return CArr;
-                buf = buf.Substring(buf.IndexOf(DArr) + 2);     // 검색문자길이.
+                buf = buf.Substring(buf.IndexOf(DArr) + DArr.Length);     // 검색문자길이.
             }
 
             return null;
@@ -250,9 +249,7 @@ namespace MDL_Subway
                 return DistAndPower;
             }
 
-            string bufTemp = buf;
-
-            string[] ArrString = bufTemp.Split(new string[] { Cr }, StringSplitOptions.RemoveEmptyEntries);
+            string[] ArrString = buf.Split(new string[] { Cr }, StringSplitOptions.RemoveEmptyEntries);
 
             for (int i = 0; i < ArrString.Length; i++)
             {
@@ -501,9 +498,7 @@ namespace MDL_Subway
         private void SaveToExcel()
         {
             // 측정 데이터를 Excel 파일로 저장한다.
-            DateTime time = new DateTime();
-            time = System.DateTime.Now;
-            string strTime = string.Format("{0:yyyyMMddHmmss}", Convert.ToDateTime(time.ToString()));
+            string strTime = string.Format("{0:yyyyMMddHmmss}", DateTime.Now);
             try
             {
                 // 그리드는 UI 스레드에서 다룬다.
