@@ -347,14 +347,14 @@ namespace MDL_Subway
         }
 
         // 2진수 보낸다.
-        public void SendMessageKO(byte[] str)
+        public void SendBytes(byte[] bytes)
         {
             if (!serialPort1.IsOpen)
             {
                 return;
             }
 
-            serialPort1.Write(str,0,str.Length);
+            serialPort1.Write(bytes,0,bytes.Length);
         }
 
 

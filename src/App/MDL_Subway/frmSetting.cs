@@ -82,7 +82,7 @@ namespace MDL_Subway
                 MessageBox.Show("16진수 값을 확인해주십시오.");
                 return;
             }
-            mMain.SendMessageKO(bytes);
+            mMain.SendBytes(bytes);
         }
         #endregion
     }
