@@ -8,7 +8,7 @@ using MDL_Subway;
 using MDL_Subway.Stubs;
 using Xunit;
 
-public class SerialJobTests
+public class SerialTests
 {
     // 이 기계의 시작(stubs/start)처럼 DataReceivedPump를 붙이고, 설정 창에서 meter의 포트를 연 뒤 use를 부른다.
     private static frmSetting Connect(frmMain main, Meter meter, bool engineer = false, Action<Form> use = null)

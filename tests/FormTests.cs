@@ -9,7 +9,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
 
-public class FormJobTests
+public class FormTests
 {
     private const string CHECK_MIN_MAX = "min, max값을 확인해주십시오.";
 
